@@ -1,0 +1,7 @@
+namespace Weltetro.Belnoro.Classification
+{
+	public interface IClassificationSystemService
+	{
+		string GetCaption(string key, ClassificationSystem classificationSystem);
+	}
+}
