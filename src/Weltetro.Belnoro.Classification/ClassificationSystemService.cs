@@ -39,8 +39,7 @@ namespace Weltetro.Belnoro.Classification
 					var xmlDocument = XDocument.Load(assembly.GetManifestResourceStream(resourceName));
 					foreach (var export in xmlDocument.Root.Elements())
 					{
-						ClassificationSystem classificationSystem;
-						if (!Enum.TryParse((string)export.Attribute("Type"), out classificationSystem))
+						if (!Enum.TryParse((string)export.Attribute("Type"), out ClassificationSystem classificationSystem))
 							continue;
 
 						var classificationData = new NameValueCollection();
@@ -64,8 +63,7 @@ namespace Weltetro.Belnoro.Classification
 
 			LoadClassifications();
 
-			NameValueCollection keys;
-			if (!_classifications.TryGetValue(classificationSystem, out keys))
+			if (!_classifications.TryGetValue(classificationSystem, out var keys))
 				return null;
 
 			return keys.Get(key)?.Trim();
